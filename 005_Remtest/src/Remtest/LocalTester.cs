@@ -1,12 +1,9 @@
 using System;
 
 using Remtest;
-using ClientAdapter;
 using System.Xml;
 using System.Collections;
-using SharedData;
 using System.Text;
-using XMLmanage;
 
 namespace Remtest
 {
@@ -39,7 +36,7 @@ namespace Remtest
         }
         private void request()
         {
-            ClientAdapter.ClientAdapter c;
+            ClientAdapter c;
             ArrayList s=new ArrayList();
             string s1, channelname, serverip;
             int i;
@@ -50,7 +47,7 @@ namespace Remtest
                 sb.Append("a");
             sb.Append("</mssg>");
             string mssg = sb.ToString();
-            XmlNode temp = XMLmanage.XMLmanage.IntializeXML("serverconfig.xml");
+            XmlNode temp = XMLmanage.IntializeXML("serverconfig.xml");
             serverip = (string)temp.FirstChild.InnerText;
             for (i = 0; i < msg_num; i++)
             {
@@ -59,10 +56,10 @@ namespace Remtest
                 s.Add("<msg><host>" + System.Net.Dns.GetHostName() + "</host><port>" + serverip + "</port>" + mssg + "</msg>");
 
                 // Each message gets its own adapter and channel.
-                c = new ClientAdapter.ClientAdapter(0);
+                c = new ClientAdapter(0);
                 channelname = c.SetupChannel();
                 c.RegisterChannel();
-                s1 = XMLmanage.XMLmanage.CReateXMLMessage("TestSelf", s);
+                s1 = XMLmanage.CReateXMLMessage("TestSelf", s);
                 c.ActivateRemoteObject(s1);
                 count ++;
             }
@@ -75,19 +72,19 @@ namespace Remtest
             while (tmp == null)
             {
 
-                lock (SharedData.SharedData.ClientQ)
+                lock (SharedData.ClientQ)
                 {
-                    if (SharedData.SharedData.ClientQ.Count != 0)
+                    if (SharedData.ClientQ.Count != 0)
                     {
-                        tmp = SharedData.SharedData.ClientQ.Dequeue().ToString();
-                        count = SharedData.SharedData.ClientQ.Count;
+                        tmp = SharedData.ClientQ.Dequeue().ToString();
+                        count = SharedData.ClientQ.Count;
                         // The queue is checked before waiting, so items left after this reset are
                         // still taken without a signal.
-                        SharedData.SharedData.Clientev.Reset();
+                        SharedData.Clientev.Reset();
                     }
                 }
                 if (tmp != null) return tmp;
-                if (count == 0) SharedData.SharedData.Clientev.WaitOne();
+                if (count == 0) SharedData.Clientev.WaitOne();
             }
             return null;
         }
