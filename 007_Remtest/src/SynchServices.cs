@@ -19,6 +19,11 @@ namespace Remtest
 			}
 		}
 
+		public string Data(string first, string second)
+		{
+			return first + second;
+		}
+
 		public void TestResult(string message)
 		{
 			lock(SharedData.ClientQ)
