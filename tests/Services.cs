@@ -1,4 +1,5 @@
 using System.IO;
+using System.Threading;
 using Remtest;
 using Xunit;
 
@@ -24,5 +25,20 @@ static class Services
 	public static int ProcessTimeLines()
 	{
 		return File.Exists(ProcessTimes) ? File.ReadAllLines(ProcessTimes).Length : 0;
+	}
+
+	/// <summary>
+	/// The next reply that reached SharedData.ClientQ, or null after ten seconds.
+	/// </summary>
+	public static string Reply()
+	{
+		for (int i = 0; i < 100; i++)
+		{
+			lock (SharedData.ClientQ)
+				if (SharedData.ClientQ.Count > 0)
+					return SharedData.ClientQ.Dequeue().ToString();
+			Thread.Sleep(100);
+		}
+		return null;
 	}
 }

@@ -59,8 +59,11 @@ namespace Remtest
                     // the signal before the message is in the queue.
                     lock (SharedData.ServerQ)
                     {
-                        //enqueue the message and set the event
+                        HiResTimer timer = new HiResTimer();
+                        timer.Start();
+                        //enqueue the message, then its timer, and set the event
                         SharedData.ServerQ.Enqueue(sb.ToString());
+                        SharedData.ServerQ.Enqueue(timer);
                         SharedData.Serverev.Set();
                     }
                     break;
