@@ -6,6 +6,7 @@ class CalcService
 {
    [System.Web.Services.WebMethod(Description="Computes the sum of two integers")]
    public void run(string message) {
+      new Remtest.SynchServices().TestSelf(message);
    }
 
    /// <summary>
