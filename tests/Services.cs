@@ -1,4 +1,5 @@
 using System.IO;
+using System.Net;
 using System.Threading;
 using Remtest;
 using Xunit;
@@ -20,6 +21,15 @@ static class Services
 
 	public static void Up()
 	{
+	}
+
+	/// <summary>
+	/// A test message whose reply comes back to this process's remoting listener.
+	/// </summary>
+	public static string Message()
+	{
+		string port = XMLmanage.IntializeXML("serverconfig.xml").FirstChild.InnerText;
+		return "<msg><host>" + Dns.GetHostName() + "</host><port>" + port + "</port><mssg>aaa</mssg></msg>";
 	}
 
 	public static int ProcessTimeLines()

@@ -1,4 +1,3 @@
-using System.Net;
 using Remtest;
 using Xunit;
 
@@ -13,13 +12,12 @@ public class SocketTests
 	public void EachSocketMessageIsAnswered()
 	{
 		string socketPort = XMLmanage.IntializeXML("socketserverconfig.xml").FirstChild.InnerText;
-		string remotingPort = XMLmanage.IntializeXML("serverconfig.xml").FirstChild.InnerText;
 
 		for (int i = 0; i < 2; i++)
 		{
 			Client client = new Client("<msg><host>localhost</host><port>" + socketPort + "</port></msg>");
 			client.SetupChannel();
-			client.send("<msg><host>" + Dns.GetHostName() + "</host><port>" + remotingPort + "</port><mssg>aaa</mssg></msg>");
+			client.send(Services.Message());
 			client.close();
 
 			Assert.Equal("request processed", Services.Reply());

@@ -1,7 +1,5 @@
-using System;
 using System.Diagnostics;
 using System.IO;
-using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using Remtest;
@@ -45,10 +43,8 @@ public class WebServiceTests
 		{
 			AwaitListener(9087);
 			AwaitListener(8087);
-			string remotingPort = XMLmanage.IntializeXML("serverconfig.xml").FirstChild.InnerText;
 
-			new Testwebsevice("http://127.0.0.1:8087/CalcService.asmx").run(
-				"<msg><host>" + Dns.GetHostName() + "</host><port>" + remotingPort + "</port><mssg>aaa</mssg></msg>");
+			new Testwebsevice("http://127.0.0.1:8087/CalcService.asmx").run(Services.Message());
 
 			Assert.Equal("request processed", Services.Reply());
 		}
