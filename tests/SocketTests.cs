@@ -1,3 +1,5 @@
+using System.Net.Sockets;
+using System.Text;
 using Remtest;
 using Xunit;
 
@@ -22,5 +24,33 @@ public class SocketTests
 
 			Assert.Equal("request processed", Services.Reply());
 		}
+	}
+
+	static NetworkStream Send(string message)
+	{
+		NetworkStream stream = new TcpClient("127.0.0.1", int.Parse(XMLmanage.IntializeXML("socketserverconfig.xml").FirstChild.InnerText)).GetStream();
+		stream.ReadTimeout = 5000;
+		byte[] bytes = Encoding.ASCII.GetBytes(message);
+		stream.Write(bytes, 0, bytes.Length);
+		return stream;
+	}
+
+	[Fact]
+	public void ServerClosesTheConnectionOnceTheMessageIsIn()
+	{
+		using (NetworkStream stream = Send(Services.Message()))
+			Assert.Equal(0, stream.Read(new byte[1], 0, 1));
+
+		Assert.Equal("request processed", Services.Reply());
+	}
+
+	[Fact]
+	public void ShortOrMalformedMessagesLeaveTheServerAnswering()
+	{
+		Send(">").Close();
+		Send("<msg><host>localhost</msg>").Close();
+		Send(Services.Message()).Close();
+
+		Assert.Equal("request processed", Services.Reply());
 	}
 }

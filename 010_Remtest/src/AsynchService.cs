@@ -48,11 +48,19 @@ namespace Remtest
 						}
 					}
 
-					if (msg!=null)
+					try
 					{
-						xnode=XMLmanage.IntializeXMLString(msg);
-						inng=xnode.ChildNodes[0].InnerText;
-						threadproc();
+						if (msg!=null)
+						{
+							xnode=XMLmanage.IntializeXMLString(msg);
+							inng=xnode.ChildNodes[0].InnerText;
+							threadproc();
+						}
+					}
+					catch(Exception e)
+					{
+						// A request that fails is dropped; the loop goes on to the next one.
+						Console.WriteLine(e.Message);
 					}
 
 					// The loop only waits once the queue was found empty.

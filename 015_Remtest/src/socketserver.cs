@@ -50,6 +50,8 @@ namespace Remtest
                     Console.WriteLine("\n  Connection to this port failed.");
                     Console.WriteLine("\n  Another server is listening on this port.\n\n");
                 }
+                else
+                    Console.WriteLine(se.Message);
             }
         }
     }

@@ -44,7 +44,7 @@ namespace Remtest
                 int curlength = sb.Length;
                 bool isEqual = false;
                 // Compares the last six characters with the closing tag, from the end backwards.
-                for (int x = 0; x < msglength; x++)
+                for (int x = 0; x < msglength && curlength >= msglength; x++)
                 {
                     if (sb[curlength - x - 1] != "</msg>"[msglength - x - 1])
                     {
@@ -69,6 +69,7 @@ namespace Remtest
                     break;
                 }
             }
+            _sock.Close();
         }
     }
 }
