@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using System.Threading.Tasks;
 using Remtest;
@@ -34,12 +35,12 @@ public class RemotingTests
 	}
 
 	[Fact]
-	public void MethodTheServicesLackGivesFalse()
+	public void MethodTheServicesLackIsRaisedNotAnswered()
 	{
 		ClientAdapter adapter = new ClientAdapter(0);
 		adapter.SetupChannel();
 		adapter.RegisterChannel();
 
-		Assert.Equal(false, adapter.ActivateRemoteObject(XMLmanage.CReateXMLMessage("Nothing", new ArrayList())));
+		Assert.Throws<MissingMethodException>(() => adapter.ActivateRemoteObject(XMLmanage.CReateXMLMessage("Nothing", new ArrayList())));
 	}
 }

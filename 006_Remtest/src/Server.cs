@@ -38,9 +38,10 @@ namespace Remtest
 				ChannelServices.RegisterChannel(serverchannel);
 				RemotingConfiguration.RegisterWellKnownServiceType(typeof(ServerAdapter), "remoteobj", WellKnownObjectMode.SingleCall);
 			}
-			catch(Exception)
+			catch(Exception e)
 			{
-				Console.WriteLine("error in connectioneee");
+				Console.WriteLine(e.Message);
+				return;
 			}
 			Console.ReadLine();
 		}

@@ -87,7 +87,7 @@ namespace Remtest
             catch(Exception e)
             {
                Console.WriteLine(e.Message);
-               return false;
+               throw;
             }
             
         }

@@ -53,11 +53,9 @@ namespace Remtest
             }
             catch{
                 Console.WriteLine("connection error");
+                throw;
                 }
         }
-        /// <summary>
-        /// If SetupChannel failed, s is null and this call throws.
-        /// </summary>
         public void send(string message)
         {
             if (s.CanWrite)
