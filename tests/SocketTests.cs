@@ -10,14 +10,14 @@ public class SocketTests
 		Services.Up();
 	}
 
+	static readonly string SocketPort = XMLmanage.IntializeXML("socketserverconfig.xml").FirstChild.InnerText;
+
 	[Fact]
 	public void EachSocketMessageIsAnswered()
 	{
-		string socketPort = XMLmanage.IntializeXML("socketserverconfig.xml").FirstChild.InnerText;
-
 		for (int i = 0; i < 2; i++)
 		{
-			Client client = new Client("<msg><host>localhost</host><port>" + socketPort + "</port></msg>");
+			Client client = new Client("<msg><host>localhost</host><port>" + SocketPort + "</port></msg>");
 			client.SetupChannel();
 			client.send(Services.Message());
 			client.close();
@@ -28,7 +28,7 @@ public class SocketTests
 
 	static NetworkStream Send(string message)
 	{
-		NetworkStream stream = new TcpClient("127.0.0.1", int.Parse(XMLmanage.IntializeXML("socketserverconfig.xml").FirstChild.InnerText)).GetStream();
+		NetworkStream stream = new TcpClient("127.0.0.1", int.Parse(SocketPort)).GetStream();
 		stream.ReadTimeout = 5000;
 		byte[] bytes = Encoding.ASCII.GetBytes(message);
 		stream.Write(bytes, 0, bytes.Length);

@@ -55,17 +55,8 @@ namespace Remtest
                 }
                 if (isEqual)
                 {
-                    // Enqueuing and signalling under one lock keeps a waiting reader from seeing
-                    // the signal before the message is in the queue.
-                    lock (SharedData.ServerQ)
-                    {
-                        HiResTimer timer = new HiResTimer();
-                        timer.Start();
-                        //enqueue the message, then its timer, and set the event
-                        SharedData.ServerQ.Enqueue(sb.ToString());
-                        SharedData.ServerQ.Enqueue(timer);
-                        SharedData.Serverev.Set();
-                    }
+                    // Queued with its started timer, as the other transports queue a request.
+                    new SynchServices().TestSelf(sb.ToString());
                     break;
                 }
             }
