@@ -36,7 +36,7 @@ public class WebServiceTests
 	[Fact]
 	public void WebRequestIsAnswered()
 	{
-		string site = Path.GetFullPath("../../../../009_part");
+		string site = Path.GetFullPath("../../../../CalcService");
 		Process host = Run("fastcgi-mono-server4", "/applications=/:" + site + " /socket=tcp:127.0.0.1:9087");
 		Process front = Run("nginx", "-p " + site + "/ -c nginx.conf");
 		try
