@@ -10,7 +10,7 @@ namespace Remtest
 	/// </summary>
 	public class AsynchService
 	{
-		int flag;
+		int left;
 		string msg;
 		string result;
 		Hashtable table;
@@ -20,7 +20,7 @@ namespace Remtest
 		public AsynchService()
 		{
 			total=null;
-			flag=0;
+			left=0;
 			msg=null;
 			table = new Hashtable();
 		}
@@ -32,7 +32,7 @@ namespace Remtest
 				for(;;)
 				{
 					System.Xml.XmlNode xnode;
-					string inng;
+					string host;
 					lock (SharedData.ServerQ)
 					{
 						if (SharedData.ServerQ.Count > 0)
@@ -43,7 +43,7 @@ namespace Remtest
 							total = (HiResTimer)SharedData.ServerQ.Dequeue();
 							// The count left after this request decides below whether the loop
 							// blocks or goes straight on to the next one.
-							flag=SharedData.ServerQ.Count;
+							left=SharedData.ServerQ.Count;
 							SharedData.Serverev.Reset();
 						}
 					}
@@ -53,7 +53,7 @@ namespace Remtest
 						if (msg!=null)
 						{
 							xnode=XMLmanage.IntializeXMLString(msg);
-							inng=xnode.ChildNodes[0].InnerText;
+							host=xnode.ChildNodes[0].InnerText;
 							threadproc();
 						}
 					}
@@ -64,7 +64,7 @@ namespace Remtest
 					}
 
 					// The loop only waits once the queue was found empty.
-					if (flag == 0)
+					if (left == 0)
 					{	
 						SharedData.Serverev.WaitOne();
 					}
@@ -107,7 +107,7 @@ namespace Remtest
 			client.RegisterChannel();
 
 			thinglist.Add(result);
-			string sendingstring = XMLmanage.CReateXMLMessage("TestResult",thinglist);
+			string sendingstring = XMLmanage.CreateXMLMessage("TestResult",thinglist);
 			client.ActivateRemoteObject(sendingstring);
 		}
 		

@@ -57,16 +57,16 @@ namespace Remtest
 
         public void RegisterChannel()
         {
-            bool flag = false;
+            bool registered = false;
             try
             {
                 IChannel[] registeredChannels = System.Runtime.Remoting.Channels.ChannelServices.RegisteredChannels;
 
                 for (int i = 0; i < registeredChannels.Length; ++i)
                     if (this.chan.ChannelName == registeredChannels[i].ChannelName)
-                        flag = true;
+                        registered = true;
 
-                if (!flag)
+                if (!registered)
                     System.Runtime.Remoting.Channels.ChannelServices.RegisterChannel(this.chan);
             }
             catch (Exception e)

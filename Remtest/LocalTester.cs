@@ -38,7 +38,7 @@ namespace Remtest
         {
             ClientAdapter c;
             ArrayList s=new ArrayList();
-            string s1, channelname, serverip;
+            string s1, channelname, serverport;
             int i;
             StringBuilder sb = new StringBuilder();
             // The body is built once and reused; size 3 gives "<mssg>aaa</mssg>".
@@ -48,26 +48,26 @@ namespace Remtest
             sb.Append("</mssg>");
             string mssg = sb.ToString();
             XmlNode temp = XMLmanage.IntializeXML("serverconfig.xml");
-            serverip = (string)temp.FirstChild.InnerText;
+            serverport = (string)temp.FirstChild.InnerText;
             for (i = 0; i < msg_num; i++)
             {
                 // Cleared each pass so the list holds only the current message.
                 s.Clear();
-                s.Add("<msg><host>" + System.Net.Dns.GetHostName() + "</host><port>" + serverip + "</port>" + mssg + "</msg>");
+                s.Add("<msg><host>" + System.Net.Dns.GetHostName() + "</host><port>" + serverport + "</port>" + mssg + "</msg>");
 
                 // Each message gets its own adapter and channel.
                 c = new ClientAdapter(0);
                 channelname = c.SetupChannel();
                 c.RegisterChannel();
-                s1 = XMLmanage.CReateXMLMessage("TestSelf", s);
+                s1 = XMLmanage.CreateXMLMessage("TestSelf", s);
                 c.ActivateRemoteObject(s1);
                 count ++;
             }
         }
         private string DQ()
         {
-            // This local shadows the field and holds the queue length left after a dequeue.
-            int count = 0;
+            // Holds the queue length left after a dequeue.
+            int left = 0;
             string tmp = null;
             while (tmp == null)
             {
@@ -77,14 +77,14 @@ namespace Remtest
                     if (SharedData.ClientQ.Count != 0)
                     {
                         tmp = SharedData.ClientQ.Dequeue().ToString();
-                        count = SharedData.ClientQ.Count;
+                        left = SharedData.ClientQ.Count;
                         // The queue is checked before waiting, so items left after this reset are
                         // still taken without a signal.
                         SharedData.Clientev.Reset();
                     }
                 }
                 if (tmp != null) return tmp;
-                if (count == 0) SharedData.Clientev.WaitOne();
+                if (left == 0) SharedData.Clientev.WaitOne();
             }
             return null;
         }

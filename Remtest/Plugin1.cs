@@ -28,7 +28,7 @@ namespace Remtest
 			
 			// The fragments are wrapped under the "Data" name; the reply is whatever the remote
 			// concatenation returns.
-			string message=XMLmanage.CReateXMLMessage("Data",messages);
+			string message=XMLmanage.CreateXMLMessage("Data",messages);
 			//invoke the remote object method
 			string result=CA.ActivateRemoteObject(message).ToString();
 
@@ -43,7 +43,7 @@ namespace Remtest
 			channel=CA.SetupChannel();
 			CA.RegisterChannel();
 			Console.WriteLine("I requested Data  Concatinating service From:{0}",channel);
-			message=XMLmanage.CReateXMLMessage("Data",messages);
+			message=XMLmanage.CreateXMLMessage("Data",messages);
 			
 			result=CA.ActivateRemoteObject(message).ToString();
 

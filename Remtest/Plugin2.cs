@@ -30,7 +30,7 @@ namespace Remtest
 			ca.RegisterChannel(); 
 			Console.WriteLine("I requested Data Concatinating service From:{0}",
 				strchannel);
-			string strm = XMLmanage.CReateXMLMessage("Data",theList);
+			string strm = XMLmanage.CreateXMLMessage("Data",theList);
 			System.String strResponse = 
 				ca.ActivateRemoteObject(strm).ToString();;
 			Console.Write("I have recieved the results:");
@@ -47,7 +47,7 @@ namespace Remtest
 			ca.RegisterChannel(); 
 			Console.WriteLine("I requested Data Concatinating service From:{0}",
 				strchannel);
-			strm = XMLmanage.CReateXMLMessage("Data",theList);
+			strm = XMLmanage.CreateXMLMessage("Data",theList);
 			strResponse = 
 				ca.ActivateRemoteObject(strm).ToString();;
 			Console.Write("I have recieved the results:");

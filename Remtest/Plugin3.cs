@@ -32,7 +32,7 @@ namespace Remtest
 
 				client.RegisterChannel();
 				Console.WriteLine("I requested Data concatinating service From:{0}",ch);
-				string msg=XMLmanage.CReateXMLMessage("Data",ParamList);
+				string msg=XMLmanage.CreateXMLMessage("Data",ParamList);
 				string res=client.ActivateRemoteObject(msg).ToString();
 				Console.Write("I have recieved the results:");
 				Console.WriteLine(res);
@@ -50,7 +50,7 @@ namespace Remtest
 
 				client.RegisterChannel();
 				Console.WriteLine("I requested Data service From:{0}",ch);
-				msg=XMLmanage.CReateXMLMessage("Data",ParamList);
+				msg=XMLmanage.CreateXMLMessage("Data",ParamList);
 				res=client.ActivateRemoteObject(msg).ToString();
 				Console.Write("I have recieved the results:");
 				Console.WriteLine(res);

@@ -29,7 +29,7 @@ namespace Remtest {
  "I requested Data service From:{0}", 
  RemoteName);
  
- string TransportMessage = XMLmanage.CReateXMLMessage("Data",arg1);
+ string TransportMessage = XMLmanage.CreateXMLMessage("Data",arg1);
  string RetVal =    MyAdapter.ActivateRemoteObject(TransportMessage).ToString();
 
     Console.Write(
@@ -52,7 +52,7 @@ namespace Remtest {
  "I requested Data service From:{0}", 
  RemoteName);
  
- TransportMessage = XMLmanage.CReateXMLMessage("Data",arg1);
+ TransportMessage = XMLmanage.CreateXMLMessage("Data",arg1);
  RetVal =   MyAdapter.ActivateRemoteObject(TransportMessage).ToString();
 
     Console.Write(

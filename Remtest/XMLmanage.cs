@@ -75,7 +75,7 @@ namespace Remtest
        /// <param name="name">title of the submessage. like TrafficXXX, ExecuteXXXX</param>
        /// <param name="param">list of the value set. Message exchanged between server and clients..</param>
        /// <returns>composed message. if this method failes, I return null.</returns>
-        public static String CReateXMLMessage(String name, ArrayList param)
+        public static String CreateXMLMessage(String name, ArrayList param)
         {
             // Every item in param must be a string: the foreach cast throws otherwise, and that
             // failure, like a null param, ends in the catch and a null return.

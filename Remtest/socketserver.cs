@@ -14,14 +14,14 @@ namespace Remtest
         /// </summary>
         public void ServerProc()
         {
-            int address = 0;
+            int port = 0;
 
             // If the config is missing or its first child is not an integer, the error is printed
             // and the server never listens.
             try
             {
                 XmlNode configNode = XMLmanage.IntializeXML("socketserverconfig.xml");
-                address = Int32.Parse(configNode.FirstChild.InnerText);
+                port = Int32.Parse(configNode.FirstChild.InnerText);
             }
             catch (Exception e)
             {
@@ -32,7 +32,7 @@ namespace Remtest
             try
             {
                 // Bound to loopback only, so only clients on this machine can connect.
-                TcpListener listener = new TcpListener(IPAddress.Parse("127.0.0.1"), address);
+                TcpListener listener = new TcpListener(IPAddress.Parse("127.0.0.1"), port);
                 listener.Start();
                 while (true)
                 {

@@ -31,7 +31,7 @@ public class RemotingTests
 		adapter.SetupChannel();
 		adapter.RegisterChannel();
 		Assert.Equal(" Torrino  is cool",
-			adapter.ActivateRemoteObject(XMLmanage.CReateXMLMessage("Data", new ArrayList { " Torrino ", " is cool" })));
+			adapter.ActivateRemoteObject(XMLmanage.CreateXMLMessage("Data", new ArrayList { " Torrino ", " is cool" })));
 	}
 
 	[Fact]
@@ -41,6 +41,6 @@ public class RemotingTests
 		adapter.SetupChannel();
 		adapter.RegisterChannel();
 
-		Assert.Throws<MissingMethodException>(() => adapter.ActivateRemoteObject(XMLmanage.CReateXMLMessage("Nothing", new ArrayList())));
+		Assert.Throws<MissingMethodException>(() => adapter.ActivateRemoteObject(XMLmanage.CreateXMLMessage("Nothing", new ArrayList())));
 	}
 }

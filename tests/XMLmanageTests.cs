@@ -9,7 +9,7 @@ public class XMLmanageTests
 	public void MessageReadsBackAsMethodSizeNameAndParams()
 	{
 		XmlNode method = XMLmanage.IntializeXMLString(
-			XMLmanage.CReateXMLMessage("Data", new ArrayList { "first", "second <&>" }));
+			XMLmanage.CreateXMLMessage("Data", new ArrayList { "first", "second <&>" }));
 
 		Assert.Equal("method", method.Name);
 		Assert.Equal("2", method.Attributes["size"].Value);
