@@ -81,8 +81,7 @@ namespace Remtest
             try
             {
                 this.proxy = (ServerAdapter)Activator.GetObject(typeof(ServerAdapter), "tcp://" + Host + ":" + Port + "/remoteobj");
-                object backMsg = proxy.Request(message);
-                return backMsg;
+                return proxy.Request(message);
             }
             catch(Exception e)
             {

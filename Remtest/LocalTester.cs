@@ -29,7 +29,7 @@ namespace Remtest
             request();
             while (count > 0)
             {
-                string tmp = DQ();
+                DQ();
                 count--;
             }
 
@@ -38,7 +38,7 @@ namespace Remtest
         {
             ClientAdapter c;
             ArrayList s=new ArrayList();
-            string s1, channelname, serverport;
+            string s1, serverport;
             int i;
             StringBuilder sb = new StringBuilder();
             // The body is built once and reused; size 3 gives "<mssg>aaa</mssg>".
@@ -47,8 +47,7 @@ namespace Remtest
                 sb.Append("a");
             sb.Append("</mssg>");
             string mssg = sb.ToString();
-            XmlNode temp = XMLmanage.IntializeXML("serverconfig.xml");
-            serverport = (string)temp.FirstChild.InnerText;
+            serverport = XMLmanage.IntializeXML("serverconfig.xml").FirstChild.InnerText;
             for (i = 0; i < msg_num; i++)
             {
                 // Cleared each pass so the list holds only the current message.
@@ -57,7 +56,7 @@ namespace Remtest
 
                 // Each message gets its own adapter and channel.
                 c = new ClientAdapter(0);
-                channelname = c.SetupChannel();
+                c.SetupChannel();
                 c.RegisterChannel();
                 s1 = XMLmanage.CreateXMLMessage("TestSelf", s);
                 c.ActivateRemoteObject(s1);

@@ -32,7 +32,7 @@ namespace Remtest
 				strchannel);
 			string strm = XMLmanage.CreateXMLMessage("Data",theList);
 			System.String strResponse = 
-				ca.ActivateRemoteObject(strm).ToString();;
+				ca.ActivateRemoteObject(strm).ToString();
 			Console.Write("I have recieved the results:");
 			Console.WriteLine(strResponse); 
 			// The list is reused, so it must be cleared or the second message would carry all four
@@ -49,7 +49,7 @@ namespace Remtest
 				strchannel);
 			strm = XMLmanage.CreateXMLMessage("Data",theList);
 			strResponse = 
-				ca.ActivateRemoteObject(strm).ToString();;
+				ca.ActivateRemoteObject(strm).ToString();
 			Console.Write("I have recieved the results:");
 			Console.WriteLine(strResponse); 
 			// Always reports success.

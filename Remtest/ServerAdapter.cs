@@ -24,14 +24,12 @@ namespace Remtest
 			for (i=0; i< count;i++)
 				parameters[i]=nodelist[i+1].InnerText;
 
-			object myservice = new SynchServices();
-			object SC = Activator.CreateInstance(myservice.GetType());
+			object SC = Activator.CreateInstance(typeof(SynchServices));
 			// Late binding - creates an object that accepts any method calls.
 			// Binds to them during runtime. 
 			// BindingFlags.InvokeMethod - invoke a method/function on the object with the parameters
 			Type t=SC.GetType();
-			object o = t.InvokeMember(function,BindingFlags.InvokeMethod,null,SC,parameters);
-			return o;
+			return t.InvokeMember(function,BindingFlags.InvokeMethod,null,SC,parameters);
 		}
 	}
 }
