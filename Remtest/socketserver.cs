@@ -44,8 +44,7 @@ namespace Remtest
             }
             catch(SocketException se)
             {
-                // 10048 is the Winsock code for an address already in use.
-                if(se.ErrorCode == 10048)
+                if(se.SocketErrorCode == SocketError.AddressAlreadyInUse)
                 {
                     Console.WriteLine("\n  Connection to this port failed.");
                     Console.WriteLine("\n  Another server is listening on this port.\n\n");
